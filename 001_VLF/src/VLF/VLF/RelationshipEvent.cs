@@ -1,5 +1,6 @@
 #region using directives
 
+using System;
 
 #endregion
 
@@ -13,6 +14,13 @@ namespace VLF
   /// </summary> 
   public delegate void RelationshipExecuteEventHandler(object sender,
                                                        RelationshipExecuteEventArgs args);
+
+  /// <summary>
+  /// The arguments of a relationship's execute event.
+  /// </summary>
+  public class RelationshipExecuteEventArgs : EventArgs
+  {
+  }
 
   #endregion
 }
