@@ -11,7 +11,7 @@ using Xunit;
 namespace VLF.Tests
 {
   /// <summary>
-  /// Drives a Filter through IController as the host does (J1-J5), with a host
+  /// Drives a Filter through IController as the host does, with a host
   /// implementation that records what reaches it.
   /// </summary>
   public class FilterTests

@@ -11,7 +11,7 @@ using Xunit;
 namespace VLFNETSDKInstallHelpFiles.Tests
 {
   /// <summary>
-  /// Runs the built VLFNETSDKInstallHelpFiles.exe as an installer does (J6-J8), in a fresh
+  /// Runs the built VLFNETSDKInstallHelpFiles.exe as an installer does, in a fresh
   /// folder with the InnovaHxReg.exe replacement beside it.
   /// </summary>
   public class InstallerTests : IDisposable
